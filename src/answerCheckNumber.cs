@@ -188,9 +188,7 @@ public class answerCheckNumber : MonoBehaviour {
 		if (clickedStacks [6] == false) {
 			clickedStacks[6] = true;
 
-			// This logs the colour board's value, not the number, so it shows nothing about the
-			// current number question.
-			Debug.Log (""+colorButton.maincolor); 
+			Debug.Log (""+numberButton.mainnumber); 
 
 			if (numberButton.mainnumber == "seven") {
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;

@@ -25,40 +25,26 @@ public static class Scenes
         switch (name)
         {
             case "shapes":
-                var shapeCheck = Checker<answerCheckShape>();
-                var shapeQuiz = new GameObject("ShapeButton").AddComponent<ShapeButton>();
-                shapeQuiz.mainObject = At("mainObject", 0, 200);
-                shapeQuiz.displayOptions = new[] { At("option", -200, -100), At("option", 0, -100), At("option", 200, -100) };
+                var shapeQuiz = Quiz<ShapeButton>();
+                shapeQuiz.displayOptions = Slots();
                 shapeQuiz.shapeprefabs = shapes.Select(Option).ToArray();
                 shapeQuiz.mainObjectShape = shapes.Select(Question).ToArray();
-                shapeQuiz.panelToShow = panel;
-                shapeQuiz.target = shapeCheck;
+                shapeQuiz.target = Checker<answerCheckShape>();
                 break;
             case "letters":
-                var letterCheck = Checker<answerCheckAlphabet>();
-                var letterQuiz = new GameObject("alphabetButton").AddComponent<alphabetButton>();
-                letterQuiz.mainObject = At("mainObject", 0, 200);
-                letterQuiz.displayOptions = new[] { At("option", -200, -100), At("option", 0, -100), At("option", 200, -100) };
+                var letterQuiz = Quiz<alphabetButton>();
+                letterQuiz.displayOptions = Slots();
                 letterQuiz.alphabetprefabs = letters.Select(Option).ToArray();
                 letterQuiz.mainObjectAlphabets = letters.Select(Question).ToArray();
-                letterQuiz.panelToShow = panel;
-                letterQuiz.target = letterCheck;
+                letterQuiz.target = Checker<answerCheckAlphabet>();
                 break;
             case "colors":
-                var colorCheck = Checker<answerCheckColor>();
-                Board(colors, colorCheck);
-                var colorQuiz = new GameObject("colorButton").AddComponent<colorButton>();
-                colorQuiz.mainObject = At("mainObject", 0, 200);
-                colorQuiz.mainObjectColors = colors.Select(Question).ToArray();
-                colorQuiz.panelToShow = panel;
+                Board(colors, Checker<answerCheckColor>());
+                Quiz<colorButton>().mainObjectColors = colors.Select(Question).ToArray();
                 break;
             case "numbers":
-                var numberCheck = Checker<answerCheckNumber>();
-                Board(numbers, numberCheck);
-                var numberQuiz = new GameObject("numberButton").AddComponent<numberButton>();
-                numberQuiz.mainObject = At("mainObject", 0, 200);
-                numberQuiz.mainObjectNumbers = numbers.Select(Question).ToArray();
-                numberQuiz.panelToShow = panel;
+                Board(numbers, Checker<answerCheckNumber>());
+                Quiz<numberButton>().mainObjectNumbers = numbers.Select(Question).ToArray();
                 break;
             case "sprite":
                 var sprite = Sprite(At("sprite", 0, 100), "car");
@@ -110,6 +96,18 @@ public static class Scenes
             .Select(obj => obj.GetComponent<UISprite>().spriteName + " " + obj.transform.position);
         return "question: " + Question() + "\n" + string.Join("\n", lines);
     }
+
+    /// <summary>The quiz script, with the spot where its question shows and the panel.</summary>
+    static T Quiz<T>() where T : MonoBehaviour, new()
+    {
+        dynamic quiz = new GameObject(typeof(T).Name).AddComponent<T>();
+        quiz.mainObject = At("mainObject", 0, 200);
+        quiz.panelToShow = panel;
+        return quiz;
+    }
+
+    /// <summary>The three option slots of a shape or letter round.</summary>
+    static GameObject[] Slots() => new[] { At("option", -200, -100), At("option", 0, -100), At("option", 200, -100) };
 
     /// <summary>The answer checker's object, with its tick and cross prefabs and the panel.</summary>
     static GameObject Checker<T>() where T : MonoBehaviour, new()

@@ -91,7 +91,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			
 			// The coroutine is started by name. Renaming waiting would stop this call from finding
 			// it, and the compiler would not catch it.
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -120,7 +120,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -145,7 +145,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -170,7 +170,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -195,7 +195,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -220,7 +220,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -245,7 +245,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -270,7 +270,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -295,7 +295,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -320,7 +320,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -345,7 +345,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -370,7 +370,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -395,7 +395,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -420,7 +420,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -445,7 +445,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -470,7 +470,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -495,7 +495,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -520,7 +520,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -545,7 +545,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -570,7 +570,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -595,7 +595,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -620,7 +620,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -645,7 +645,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -670,7 +670,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -695,7 +695,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{
@@ -720,7 +720,7 @@ public class answerCheckAlphabet : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{

@@ -74,9 +74,8 @@ public class answerCheckColor : MonoBehaviour
 				temp.transform.parent = displayPanel; 
 				// Depth 12 keeps the tick drawn above the board sprites in NGUI.
 				temp.GetComponent<UISprite> ().depth = 12; 
-				// The 3 is passed to a coroutine that takes no parameter and so goes unused; the
-				// pause length comes from the WaitForSeconds inside waiting.
-				StartCoroutine ("waiting", 3); 
+				// The pause length comes from the WaitForSeconds inside waiting.
+				StartCoroutine ("waiting"); 
 		
 			} else {
 
@@ -106,7 +105,7 @@ public class answerCheckColor : MonoBehaviour
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 		
@@ -130,7 +129,7 @@ public class answerCheckColor : MonoBehaviour
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 			
@@ -152,7 +151,7 @@ public class answerCheckColor : MonoBehaviour
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("cyan").transform.position, Quaternion.identity) as GameObject;
@@ -173,7 +172,7 @@ public class answerCheckColor : MonoBehaviour
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("black").transform.position, Quaternion.identity) as GameObject;
@@ -195,7 +194,7 @@ public class answerCheckColor : MonoBehaviour
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
 			
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("pink").transform.position, Quaternion.identity) as GameObject;
@@ -220,7 +219,7 @@ public class answerCheckColor : MonoBehaviour
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 			
@@ -242,7 +241,7 @@ public class answerCheckColor : MonoBehaviour
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("orange").transform.position, Quaternion.identity) as GameObject;
@@ -263,7 +262,7 @@ public class answerCheckColor : MonoBehaviour
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("white").transform.position, Quaternion.identity) as GameObject;
@@ -284,7 +283,7 @@ public class answerCheckColor : MonoBehaviour
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 	
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("cream").transform.position, Quaternion.identity) as GameObject;
@@ -305,7 +304,7 @@ public class answerCheckColor : MonoBehaviour
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 			
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("cherry").transform.position, Quaternion.identity) as GameObject;
@@ -327,7 +326,7 @@ public class answerCheckColor : MonoBehaviour
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("brown").transform.position, Quaternion.identity) as GameObject;

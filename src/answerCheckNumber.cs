@@ -60,8 +60,8 @@ public class answerCheckNumber : MonoBehaviour {
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 	
-				// The argument 3 is unused. The pause length is the 2 seconds set inside waiting.
-				StartCoroutine ("waiting", 3); 
+				// The pause length is the 2 seconds set inside waiting.
+				StartCoroutine ("waiting"); 
 
 			} else {
 				// Each number button needs a tag matching its word, or FindWithTag returns null
@@ -86,7 +86,7 @@ public class answerCheckNumber : MonoBehaviour {
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 
@@ -108,7 +108,7 @@ public class answerCheckNumber : MonoBehaviour {
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 	
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("three").transform.position, Quaternion.identity) as GameObject;
@@ -129,7 +129,7 @@ public class answerCheckNumber : MonoBehaviour {
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("four").transform.position, Quaternion.identity) as GameObject;
@@ -150,7 +150,7 @@ public class answerCheckNumber : MonoBehaviour {
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("five").transform.position, Quaternion.identity) as GameObject;
@@ -172,7 +172,7 @@ public class answerCheckNumber : MonoBehaviour {
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("six").transform.position, Quaternion.identity) as GameObject;
@@ -195,7 +195,7 @@ public class answerCheckNumber : MonoBehaviour {
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 
@@ -216,7 +216,7 @@ public class answerCheckNumber : MonoBehaviour {
 				temp = Instantiate (correct, AnswerPosition.transform.position, Quaternion.identity) as GameObject;
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("eight").transform.position, Quaternion.identity) as GameObject;
@@ -237,7 +237,7 @@ public class answerCheckNumber : MonoBehaviour {
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
 
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("nine").transform.position, Quaternion.identity) as GameObject;
@@ -259,7 +259,7 @@ public class answerCheckNumber : MonoBehaviour {
 				temp.transform.parent = displayPanel; 
 				temp.GetComponent<UISprite> ().depth = 12; 
 			
-				StartCoroutine ("waiting", 3); 
+				StartCoroutine ("waiting"); 
 
 			} else {
 				wrongAnswer = Instantiate (incorrect, GameObject.FindWithTag ("ten").transform.position, Quaternion.identity) as GameObject;

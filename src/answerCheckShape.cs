@@ -70,7 +70,7 @@ public class answerCheckShape : MonoBehaviour
 			temp.transform.parent = displayPanel;
 			temp.GetComponent<UISprite>().depth = 12;
 			
-			StartCoroutine("waiting", 3);	 
+			StartCoroutine("waiting");	 
 		}
 		else
 		{

@@ -126,10 +126,16 @@ namespace UnityEngine
             return clone;
         }
 
-        /// <summary>Runs the coroutine of that name at once up to its first yield.</summary>
-        public void StartCoroutine(string methodName, object value)
+        /// <summary>
+        /// Runs the coroutine of that name at once up to its first yield. As in Unity, a value for a
+        /// coroutine that takes no parameter is refused, and nothing starts.
+        /// </summary>
+        public void StartCoroutine(string methodName, object value = null)
         {
-            Engine.Resume(new Engine.Coroutine { routine = (IEnumerator)Call(methodName, value) });
+            if (value != null && GetType().GetMethod(methodName, BindingFlags.NonPublic | BindingFlags.Instance).GetParameters().Length == 0)
+                Debug.Log($"Failed to call function {methodName} of class {GetType().Name}: it takes no parameter");
+            else
+                Engine.Resume(new Engine.Coroutine { routine = (IEnumerator)Call(methodName, value) });
         }
     }
 

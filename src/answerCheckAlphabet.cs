@@ -759,6 +759,7 @@ public class answerCheckAlphabet : MonoBehaviour
 		{
 		Destroy(gom);
 		}	
+		wrongAnswers.Clear();
 	
 		// The flags are reset through Update rather than directly here, so all letters become
 		// tappable again only after that frame runs.

@@ -354,11 +354,10 @@ public class answerCheckColor : MonoBehaviour
 		Destroy (temp); 
 		colorButton.randomizeQuestion = true; 
 
-		// The list is not cleared after the loop, so destroyed entries stay in it and are passed
-		// to Destroy again after every later right answer.
 		foreach (GameObject xx in wrongAnswers) {
 			Destroy(xx); 
 		}
+		wrongAnswers.Clear (); 
 
 
 		resetClickedStacks = true; 

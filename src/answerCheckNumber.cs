@@ -287,11 +287,10 @@ public class answerCheckNumber : MonoBehaviour {
 		Destroy (temp); 
 		numberButton.randomizeQuestion = true; 
 
-		// Entries remain in the list after being destroyed, so it grows across questions and later
-		// passes call Destroy on objects already gone.
 		foreach (GameObject xx in wrongAnswers) {
 			Destroy(xx); 
 		}
+		wrongAnswers.Clear (); 
 
 
 		resetClickedStacks = true; 

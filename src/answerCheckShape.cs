@@ -95,6 +95,7 @@ public class answerCheckShape : MonoBehaviour
 		{
 		Destroy(gom);
 		}	
+		wrongAnswers.Clear();
 		resetClickedStacks = true;
 	}
 

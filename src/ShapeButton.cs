@@ -34,8 +34,8 @@ public class ShapeButton : MonoBehaviour
     public GameObject target;
     bool[] resetorShape;
     /// <summary>
-    /// Set from outside to ask for a new question; Update clears it and draws once on the next
-    /// frame.
+    /// Set from outside to ask for a new question; Update draws on the next frame, and clears it
+    /// once a new question is drawn.
     /// </summary>
     public static bool randomizeQuestion = false;
     /// <summary>
@@ -75,10 +75,11 @@ public class ShapeButton : MonoBehaviour
     {                
         if (randomizeQuestion == true)
         {
-            // Cleared before drawing, so one request gives only one redraw even when the draw is
-            // skipped.
-            randomizeQuestion = false;
+            // Kept while the draw is skipped, for the shape just asked or while the answer is still
+            // marked as answered, so the next frame draws again.
+            string asked = mainShape;
             randomQuestionSelector(Random.Range(0, 9));
+            randomizeQuestion = mainShape == asked;
         }      
     }
     /*

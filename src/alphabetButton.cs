@@ -25,8 +25,8 @@ public class alphabetButton : MonoBehaviour
     public GameObject target;
     bool[] resetorAlphabet;
     /// <summary>
-    /// Set from outside to ask for a new question; Update clears it and draws once on the next
-    /// frame.
+    /// Set from outside to ask for a new question; Update draws on the next frame, and clears it
+    /// once a new question is drawn.
     /// </summary>
     public static bool randomizeQuestion = false;
     /// <summary>
@@ -84,10 +84,10 @@ public class alphabetButton : MonoBehaviour
     {
         if (randomizeQuestion == true)
         {
-            // Cleared before drawing, so one request gives only one redraw even when the chosen
-            // letter is skipped.
-            randomizeQuestion = false;
+            // Kept while the chosen letter is skipped, so the next frame draws again.
+            string asked = mainAlphabet;
             randomQuestionSelector(Random.Range(0, 26));
+            randomizeQuestion = mainAlphabet == asked;
         }
     }
     /*

@@ -19,8 +19,8 @@ public class colorButton : MonoBehaviour
     int previous = -1;
     public static string maincolor;
     /// <summary>
-    /// Set from outside to ask for a new question; Update clears it and draws once on the next
-    /// frame.
+    /// Set from outside to ask for a new question; Update draws on the next frame, and clears it
+    /// once a new question is drawn.
     /// </summary>
     public static bool randomizeQuestion = false;
 
@@ -33,8 +33,9 @@ public class colorButton : MonoBehaviour
     {
         if (randomizeQuestion == true)
         {
-            randomizeQuestion = false;
+            string asked = maincolor;
             drawColor(Random.Range(0, 12));
+            randomizeQuestion = maincolor == asked;
         }
     }
     void drawColor(int colorCode)

@@ -19,8 +19,8 @@ public class numberButton : MonoBehaviour
     int previous = -1;
     public static string mainnumber;
     /// <summary>
-    /// Set from outside to ask for a new question; Update clears it and draws once on the next
-    /// frame.
+    /// Set from outside to ask for a new question; Update draws on the next frame, and clears it
+    /// once a new question is drawn.
     /// </summary>
     public static bool randomizeQuestion = false;
 
@@ -33,8 +33,9 @@ public class numberButton : MonoBehaviour
     {
         if (randomizeQuestion == true)
         {
-            randomizeQuestion = false;
+            string asked = mainnumber;
             drawNumber(Random.Range(0, 10));
+            randomizeQuestion = mainnumber == asked;
         }
     }
     void drawNumber(int numberCode)

@@ -149,6 +149,8 @@ namespace UnityEngine
     {
         static System.Random random = new System.Random();
 
+        public static void InitState(int seed) => random = new System.Random(seed);
+
         /// <summary>An int from min up to, but not including, max.</summary>
         public static int Range(int min, int max) => random.Next(min, max);
     }

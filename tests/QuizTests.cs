@@ -30,8 +30,8 @@ public class QuizTests
     };
 
     /// <summary>
-    /// A wrong tap, twice, then the right one; then the pause, after which the marks are gone and
-    /// every item can be tapped again.
+    /// A wrong tap, twice, then the right one; then the pause, after which the marks are gone, a new
+    /// question is asked and every item can be tapped again.
     /// </summary>
     static void PlayRound(string scene, string wrong)
     {
@@ -45,25 +45,31 @@ public class QuizTests
         Scenes.Tap(question);
         Assert.Equal(PositionOf(question), Assert.Single(Live("tick")).transform.position);
 
-        Scenes.Wait(2.1);
+        Scenes.Wait(2.5);
         Assert.Empty(Live("tick"));
         Assert.Empty(Live("cross"));
         Assert.DoesNotContain(true, ClickedStacks(scene));
+        Assert.NotEqual(question, Scenes.Question());
         Assert.Equal(Scenes.Question(), QuestionSprite());
     }
+
+    /// <summary>Rounds enough for the draw to pick the item just asked, with a fixed seed.</summary>
+    const int Rounds = 40;
 
     [Theory]
     [InlineData("letters")]
     [InlineData("shapes")]
     public void OptionQuizShowsTheAnswerAndTwoDistractorsAndMarksTaps(string scene)
     {
+        UnityEngine.Random.InitState(1);
         Scenes.Load(scene);
-        var options = Buttons();
-        Assert.Equal(3, options.Distinct().Count());
-        Assert.Contains(Scenes.Question(), options);
-
-        PlayRound(scene, options.First(tag => tag != Scenes.Question()));
-        Assert.Equal(3, Buttons().Distinct().Count());
+        for (int round = 0; round < Rounds; round++)
+        {
+            var options = Buttons();
+            Assert.Equal(3, options.Distinct().Count());
+            Assert.Contains(Scenes.Question(), options);
+            PlayRound(scene, options.First(tag => tag != Scenes.Question()));
+        }
     }
 
     [Theory]
@@ -71,8 +77,10 @@ public class QuizTests
     [InlineData("numbers")]
     public void BoardQuizMarksTapsOnTheButtons(string scene)
     {
+        UnityEngine.Random.InitState(1);
         Scenes.Load(scene);
-        PlayRound(scene, Buttons().First(tag => tag != Scenes.Question()));
+        for (int round = 0; round < Rounds; round++)
+            PlayRound(scene, Buttons().First(tag => tag != Scenes.Question()));
     }
 
     [Fact]
@@ -93,7 +101,7 @@ public class QuizTests
         Assert.Equal(round, Engine.Objects);
         Assert.Equal(asked, ShapeButton.mainShape);
 
-        Scenes.Wait(2.1);
+        Scenes.Wait(2.5);
     }
 
     [Fact]

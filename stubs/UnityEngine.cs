@@ -100,9 +100,12 @@ namespace UnityEngine
             return clone;
         }
 
+        internal MethodInfo Method(string methodName) =>
+            GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+
         internal object Call(string methodName, object value)
         {
-            var method = GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            var method = Method(methodName);
             if (method == null)
                 return null;
             return method.Invoke(this, method.GetParameters().Length == 1 ? new[] { value } : null);
@@ -132,7 +135,7 @@ namespace UnityEngine
         /// </summary>
         public void StartCoroutine(string methodName, object value = null)
         {
-            if (value != null && GetType().GetMethod(methodName, BindingFlags.NonPublic | BindingFlags.Instance).GetParameters().Length == 0)
+            if (value != null && Method(methodName).GetParameters().Length == 0)
                 Debug.Log($"Failed to call function {methodName} of class {GetType().Name}: it takes no parameter");
             else
                 Engine.Resume(new Engine.Coroutine { routine = (IEnumerator)Call(methodName, value) });

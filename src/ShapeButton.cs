@@ -24,11 +24,11 @@ public class ShapeButton : MonoBehaviour
     public GameObject[] shapeprefabs;
     public GameObject[] mainObjectShape;
     public Transform panelToShow;
+    GameObject[] spriteStack;
     /// <summary>
     /// Holds the four objects of one round: the question shape, the correct option and two wrong
     /// options. Its size of four matches exactly one question plus three options.
     /// </summary>
-    GameObject[] spriteStack;
     GameObject[] temp;
     public static string mainShape;    
     public GameObject target;

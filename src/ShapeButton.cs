@@ -87,13 +87,13 @@ public class ShapeButton : MonoBehaviour
          * and reset the count(number) variable. [Because if the variable values is not set to default
          * the count(number), it will create the problem in destroying the objects]
         */
-    void resetingButton(int colorCode)
+    void resetingButton(int shapeCode)
     {
         // Clears every flag except the current shape, so the shape just drawn cannot be drawn
         // again on the very next round. Any other shape can come back later.
         for (int i = 0; i < 9; i++)
         {
-            if (i != colorCode)
+            if (i != shapeCode)
             {
                 resetorShape[i] = false;
             }
@@ -230,7 +230,7 @@ public class ShapeButton : MonoBehaviour
         * Just a way to get the random position of the answers.
         * The randomness is not random at all, but for now its okay.
     */
-    void display(int colorCode)
+    void display(int shapeCode)
     {
         // Removes objects the answer checker keeps from the last round before the new options are
         // placed.
@@ -243,19 +243,19 @@ public class ShapeButton : MonoBehaviour
         // Picks one of three slots (0 to 2) for the correct option. The other two slots get
         // distractors.
         int pos = Random.Range(0, 3);        
-        temp[number++] = Instantiate(shapeprefabs[colorCode], displayOptions[pos].transform.position, Quaternion.identity) as GameObject;
+        temp[number++] = Instantiate(shapeprefabs[shapeCode], displayOptions[pos].transform.position, Quaternion.identity) as GameObject;
         answerCheckShape.AnswerPosition = displayOptions[pos].transform;
         temp[number - 1].transform.parent = panelToShow;
         // Each option sends its click message to the same target object.
         temp[number - 1].GetComponent<UIButtonMessage>().target = target;
-        randomGenerator(pos,colorCode);
+        randomGenerator(pos,shapeCode);
     }
 
     /*          Explanation - brute force
      *              Generates two positions, and makes sure they are different from the answer
      *              and also both are different.
     */
-    void randomGenerator(int ignorablePosition, int colorCode) {
+    void randomGenerator(int ignorablePosition, int shapeCode) {
         int randomShapeStack;
         // 999 is outside 0 to 8, so the first distractor only has to differ from the answer.
         int previous = 999;
@@ -267,7 +267,7 @@ public class ShapeButton : MonoBehaviour
                     // distractor. This always ends because at least seven of the nine indices
                     // pass.
                     randomShapeStack = Random.Range(0, 9);
-                    if(randomShapeStack != colorCode && previous != randomShapeStack)
+                    if(randomShapeStack != shapeCode && previous != randomShapeStack)
                     break;
                 }
                 // Only the previous distractor is remembered. With two distractors per round, that

@@ -95,13 +95,13 @@ public class alphabetButton : MonoBehaviour
          * and reset the count(number) variable. [Because if the variable values is not set to default
          * the count(number), it will create the problem in destroying the objects]
         */
-    void resetingButton(int colorCode)
+    void resetingButton(int alphabetCode)
     {
         // Keeps only the flag of the letter being drawn, so the same letter cannot repeat on the
         // very next round.
         for (int i = 0; i < 26; i++)
         {
-            if (i != colorCode)
+            if (i != alphabetCode)
             {
                 resetorAlphabet[i] = false;
             }
@@ -446,7 +446,7 @@ public class alphabetButton : MonoBehaviour
         * Just a way to get the random position of the answers.
         * The randomness is not random at all, but for now its okay.
     */
-    void display(int colorCode)
+    void display(int alphabetCode)
     {
         // Clears the objects the answer checker kept from the last round before new options are
         // placed.
@@ -459,22 +459,22 @@ public class alphabetButton : MonoBehaviour
         answerCheckAlphabet.resetClickedStacks = true;
         // Picks one of three option slots (0 to 2) for the correct letter.
         int pos = Random.Range(0, 3);
-        temp[number++] = Instantiate(alphabetprefabs[colorCode], displayOptions[pos].transform.position, Quaternion.identity) as GameObject;
+        temp[number++] = Instantiate(alphabetprefabs[alphabetCode], displayOptions[pos].transform.position, Quaternion.identity) as GameObject;
         // Stores where the correct letter sits so the answer checker can find it.
         answerCheckAlphabet.AnswerPosition = displayOptions[pos].transform;
         temp[number - 1].transform.parent = panelToShow;
         // Every option sends its click to the same target.
         temp[number - 1].GetComponent<UIButtonMessage>().target = target;
-        randomGenerator(pos, colorCode);
+        randomGenerator(pos, alphabetCode);
     }
 
     /*          Explanation - brute force
      *              Generates two positions, and makes sure they are different from the answer
      *              and also both are different.
     */
-    void randomGenerator(int ignorablePosition, int colorCode)
+    void randomGenerator(int ignorablePosition, int alphabetCode)
     {
-        int randomShapeStack;
+        int randomAlphabetStack;
         // 999 is outside 0 to 25, so the first distractor only has to differ from the answer.
         int previous = 999;
         for (int i = 0; i < 3; i++)
@@ -485,16 +485,16 @@ public class alphabetButton : MonoBehaviour
                 {
                     // Retries until the index is neither the answer nor the previous distractor.
                     // At least 24 of the 26 indices pass, so the loop ends quickly.
-                    randomShapeStack = Random.Range(0, 26);
-                    if (randomShapeStack != colorCode && previous != randomShapeStack)
+                    randomAlphabetStack = Random.Range(0, 26);
+                    if (randomAlphabetStack != alphabetCode && previous != randomAlphabetStack)
                         break;
                 }
                 // Only the last distractor is remembered. With two distractors per round, that is
                 // enough to keep them different.
-                previous = randomShapeStack;
+                previous = randomAlphabetStack;
                 // Distractors fill the two slots that are not ignorablePosition, so all three
                 // option positions are used each round.
-                temp[number++] = Instantiate(alphabetprefabs[randomShapeStack], displayOptions[i].transform.position, Quaternion.identity) as GameObject;
+                temp[number++] = Instantiate(alphabetprefabs[randomAlphabetStack], displayOptions[i].transform.position, Quaternion.identity) as GameObject;
                 temp[number - 1].GetComponent<UIButtonMessage>().target = target;
                 temp[number - 1].transform.parent = panelToShow;
             }

@@ -27,14 +27,14 @@ public class colorButton : MonoBehaviour
 
     void Start()
     {
-        drawColor(Random.Range(0, 12));
+        drawColor(Random.Range(0, colors.Length));
     }
     void Update()
     {
         if (randomizeQuestion == true)
         {
             string asked = maincolor;
-            drawColor(Random.Range(0, 12));
+            drawColor(Random.Range(0, colors.Length));
             randomizeQuestion = maincolor == asked;
         }
     }

@@ -27,14 +27,14 @@ public class numberButton : MonoBehaviour
 
     void Start()
     {
-        drawNumber(Random.Range(0, 10));
+        drawNumber(Random.Range(0, numbers.Length));
     }
     void Update()
     {
         if (randomizeQuestion == true)
         {
             string asked = mainnumber;
-            drawNumber(Random.Range(0, 10));
+            drawNumber(Random.Range(0, numbers.Length));
             randomizeQuestion = mainnumber == asked;
         }
     }
